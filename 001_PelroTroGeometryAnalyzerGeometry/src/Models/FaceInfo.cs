@@ -1,0 +1,9 @@
+namespace PelroTro.GeometryAnalyzer.Models
+{
+    /// <summary>
+    /// One face of a parsed element.
+    /// </summary>
+    public class FaceInfo
+    {
+    }
+}

@@ -1,0 +1,155 @@
+// Stand-in for the CAD host's document and element types (Revit API): an in-memory document of
+// elements looked up by id, holding only the members the built code and its host call.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Autodesk.Revit.DB
+{
+    public class ElementId : IEquatable<ElementId>
+    {
+        public static ElementId InvalidElementId { get; } = new ElementId(-1);
+
+        public long Value { get; }
+
+        public ElementId(long id)
+        {
+            Value = id;
+        }
+
+        public bool Equals(ElementId other) => !(other is null) && other.Value == Value;
+        public override bool Equals(object obj) => Equals(obj as ElementId);
+        public override int GetHashCode() => Value.GetHashCode();
+        public static bool operator ==(ElementId a, ElementId b) => a is null ? b is null : a.Equals(b);
+        public static bool operator !=(ElementId a, ElementId b) => !(a == b);
+        public override string ToString() => Value.ToString();
+    }
+
+    public class Document
+    {
+        private readonly Dictionary<ElementId, Element> _elements = new Dictionary<ElementId, Element>();
+        private long _nextId = 1;
+
+        internal IEnumerable<Element> Elements => _elements.Values;
+
+        internal ElementId Add(Element element)
+        {
+            var id = new ElementId(_nextId++);
+            _elements.Add(id, element);
+            return id;
+        }
+
+        public Element GetElement(ElementId id) => id != null && _elements.TryGetValue(id, out var e) ? e : null;
+    }
+
+    public abstract class Element
+    {
+        protected Element(Document document, string name = "")
+        {
+            Document = document;
+            Name = name;
+            UniqueId = Guid.NewGuid().ToString();
+            Id = document.Add(this);
+        }
+
+        public Document Document { get; }
+        public ElementId Id { get; }
+        public string UniqueId { get; }
+        public virtual string Name { get; set; }
+    }
+
+    public class FilteredElementCollector : IEnumerable<Element>
+    {
+        private IEnumerable<Element> _elements;
+
+        public FilteredElementCollector(Document document)
+        {
+            _elements = document.Elements;
+        }
+
+        public FilteredElementCollector OfClass(Type type)
+        {
+            _elements = _elements.Where(type.IsInstanceOfType);
+            return this;
+        }
+
+        public IList<Element> ToElements() => _elements.ToList();
+
+        public IEnumerator<Element> GetEnumerator() => _elements.ToList().GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    public class Material : Element
+    {
+        public Material(Document document, string name) : base(document, name) { }
+    }
+
+    public class CompoundStructureLayer
+    {
+        public ElementId MaterialId { get; set; } = ElementId.InvalidElementId;
+    }
+
+    public class CompoundStructure
+    {
+        private readonly List<CompoundStructureLayer> _layers;
+
+        private CompoundStructure(IEnumerable<CompoundStructureLayer> layers)
+        {
+            _layers = layers.ToList();
+        }
+
+        public static CompoundStructure CreateSimpleCompoundStructure(IList<CompoundStructureLayer> layers) => new CompoundStructure(layers);
+
+        public IList<CompoundStructureLayer> GetLayers() => _layers.ToList();
+    }
+
+    public class WallType : Element
+    {
+        private CompoundStructure _structure;
+
+        public WallType(Document document, string name) : base(document, name) { }
+
+        public CompoundStructure GetCompoundStructure() => _structure;
+
+        public void SetCompoundStructure(CompoundStructure structure) => _structure = structure;
+    }
+
+    public class Wall : Element
+    {
+        public Wall(Document document, WallType wallType, Curve curve) : base(document)
+        {
+            WallType = wallType;
+        }
+
+        public WallType WallType { get; }
+    }
+
+    public class FamilySymbol : Element
+    {
+        public FamilySymbol(Document document, string name) : base(document, name) { }
+    }
+
+    public class View : Element
+    {
+        public View(Document document, string name) : base(document, name) { }
+    }
+
+    public class Dimension : Element
+    {
+        public Dimension(Document document) : base(document) { }
+    }
+
+    public class IndependentTag : Element
+    {
+        public IndependentTag(Document document) : base(document) { }
+    }
+
+    public class Reference
+    {
+    }
+
+    public class ReferenceArray
+    {
+    }
+}

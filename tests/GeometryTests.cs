@@ -1,0 +1,21 @@
+using Autodesk.Revit.DB;
+using PelroTro.Geometry;
+using Xunit;
+
+namespace PelroTro.Tests
+{
+    public class GeometryTests
+    {
+        [Fact]
+        public void LineComparer_SameOrReversedEndPointsAreEqual_OthersAreNot()
+        {
+            var comparer = new LineComparer();
+            var line = Line.CreateBound(new XYZ(1, 2, 3), new XYZ(4, 5, 6));
+
+            Assert.True(comparer.Equals(line, Line.CreateBound(new XYZ(1, 2, 3), new XYZ(4, 5, 6))));
+            Assert.True(comparer.Equals(line, Line.CreateBound(new XYZ(4, 5, 6), new XYZ(1, 2, 3))));
+            Assert.False(comparer.Equals(line, Line.CreateBound(new XYZ(1, 2, 3), new XYZ(4, 5, 7))));
+            Assert.Equal(comparer.GetHashCode(line), comparer.GetHashCode(Line.CreateBound(new XYZ(1, 2, 3), new XYZ(4, 5, 6))));
+        }
+    }
+}
