@@ -5,7 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using PelroTro.Common.UI;
 using PelroTro.CommonControls.UI.RepositoriesUI.RepositoryManager.Views;
-using PelroTro.Revit.MenuBuilder;
+using System.Reflection;
 using PelroTro.Wpf.Extensions.Base;
 using PelroTro.Wpf.Preload;
 

@@ -1,8 +1,7 @@
 #region Usings
 
 using System.Windows.Controls;
-using PelroTro.Revit.MenuBuilder;
-using PelroTro.Wpf.Styles.Controls.MessageBox;
+using System.Reflection;
 
 #endregion
 

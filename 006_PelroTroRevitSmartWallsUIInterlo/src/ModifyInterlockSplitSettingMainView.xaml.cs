@@ -5,7 +5,7 @@ using System.Windows;
 using Autodesk.Revit.UI;
 
 using PelroTro.Common.UI;
-using PelroTro.Revit.MenuBuilder;
+using System.Reflection;
 using PelroTro.Wpf.Extensions.Base;
 using PelroTro.Wpf.Preload;
 

@@ -101,7 +101,7 @@ namespace PelroTro.CommonControls.LoadFamilies
         /// <summary>
         /// Replacing the list notifies bindings; adding or removing entries in it does not.
         /// </summary>
-        public List<MultiSelectItemModel<T>> Items
+        public List<SelectItemModel<T>> Items
         {
             get => _items;
             set
@@ -111,7 +111,7 @@ namespace PelroTro.CommonControls.LoadFamilies
             }
         }
 
-        private List<MultiSelectItemModel<T>> _items = new List<MultiSelectItemModel<T>>();
+        private List<SelectItemModel<T>> _items = new List<SelectItemModel<T>>();
 
         public event PropertyChangedEventHandler PropertyChanged;
     }
