@@ -41,6 +41,24 @@ namespace Autodesk.Revit.DB
         }
 
         public Element GetElement(ElementId id) => id != null && _elements.TryGetValue(id, out var e) ? e : null;
+
+        public ICollection<ElementId> Delete(ElementId id) => _elements.Remove(id) ? new List<ElementId> { id } : new List<ElementId>();
+    }
+
+    public class Transaction : IDisposable
+    {
+        public Transaction(Document document, string name)
+        {
+            Document = document;
+            Name = name;
+        }
+
+        public Document Document { get; }
+        public string Name { get; }
+
+        public void Start() { }
+        public void Commit() { }
+        public void Dispose() { }
     }
 
     public abstract class Element
@@ -57,6 +75,49 @@ namespace Autodesk.Revit.DB
         public ElementId Id { get; }
         public string UniqueId { get; }
         public virtual string Name { get; set; }
+        public Category Category { get; protected set; }
+        public virtual Location Location => null;
+    }
+
+    public enum BuiltInCategory
+    {
+        INVALID = -1,
+        OST_StructuralFraming,
+        OST_DetailComponents
+    }
+
+    public class Category
+    {
+        public Category(BuiltInCategory builtInCategory)
+        {
+            BuiltInCategory = builtInCategory;
+        }
+
+        public BuiltInCategory BuiltInCategory { get; }
+    }
+
+    public abstract class Location
+    {
+    }
+
+    public class LocationCurve : Location
+    {
+        public LocationCurve(Curve curve)
+        {
+            Curve = curve;
+        }
+
+        public Curve Curve { get; set; }
+    }
+
+    public class LocationPoint : Location
+    {
+        public LocationPoint(XYZ point)
+        {
+            Point = point;
+        }
+
+        public XYZ Point { get; set; }
     }
 
     public class FilteredElementCollector : IEnumerable<Element>
@@ -117,17 +178,47 @@ namespace Autodesk.Revit.DB
 
     public class Wall : Element
     {
+        private readonly LocationCurve _location;
+
         public Wall(Document document, WallType wallType, Curve curve) : base(document)
         {
             WallType = wallType;
+            _location = new LocationCurve(curve);
         }
 
         public WallType WallType { get; }
+        public override Location Location => _location;
     }
 
     public class FamilySymbol : Element
     {
-        public FamilySymbol(Document document, string name) : base(document, name) { }
+        public FamilySymbol(Document document, string name, BuiltInCategory category = BuiltInCategory.INVALID) : base(document, name)
+        {
+            Category = new Category(category);
+        }
+    }
+
+    public class FamilyInstance : Element
+    {
+        private readonly LocationPoint _location;
+
+        public FamilyInstance(Document document, XYZ location, FamilySymbol symbol, Element host, Structure.StructuralType structuralType) : base(document, symbol.Name)
+        {
+            _location = new LocationPoint(location);
+            Symbol = symbol;
+            Host = host;
+            StructuralType = structuralType;
+            Category = symbol.Category;
+        }
+
+        public FamilySymbol Symbol { get; }
+        public Element Host { get; }
+        public Structure.StructuralType StructuralType { get; }
+        public override Location Location => _location;
+    }
+
+    public class ElementSet
+    {
     }
 
     public class View : Element
@@ -151,5 +242,17 @@ namespace Autodesk.Revit.DB
 
     public class ReferenceArray
     {
+    }
+}
+
+namespace Autodesk.Revit.DB.Structure
+{
+    public enum StructuralType
+    {
+        NonStructural,
+        Beam,
+        Brace,
+        Column,
+        Footing
     }
 }

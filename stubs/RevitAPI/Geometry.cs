@@ -66,7 +66,7 @@ namespace Autodesk.Revit.DB
         public static Line CreateBound(XYZ start, XYZ end)
         {
             if (start.IsAlmostEqualTo(end))
-                throw new ArgumentException("The end points are too close.");
+                throw new Exceptions.ArgumentsInconsistentException("The end points are too close.");
             return new Line(start, end);
         }
 
@@ -94,5 +94,13 @@ namespace Autodesk.Revit.DB
         }
 
         public static Plane CreateByNormalAndOrigin(XYZ normal, XYZ origin) => new Plane(normal, origin);
+    }
+}
+
+namespace Autodesk.Revit.Exceptions
+{
+    public class ArgumentsInconsistentException : ArgumentException
+    {
+        public ArgumentsInconsistentException(string message) : base(message) { }
     }
 }

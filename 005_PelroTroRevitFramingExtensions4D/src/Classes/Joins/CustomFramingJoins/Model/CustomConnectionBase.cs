@@ -1,0 +1,9 @@
+namespace PelroTro.Revit.FramingExtensions4D.Classes.Joins.CustomFramingJoins.Model
+{
+    /// <summary>
+    /// A custom framing connection.
+    /// </summary>
+    public class CustomConnectionBase
+    {
+    }
+}
