@@ -14,7 +14,7 @@ namespace PelroTro.Wpf.Extensions.Base
         {
         }
 
-        protected void CloseView(bool result)
+        public void CloseView(bool result)
         {
             Close?.Invoke(result);
         }

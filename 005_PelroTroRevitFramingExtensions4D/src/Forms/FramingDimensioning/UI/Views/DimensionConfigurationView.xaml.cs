@@ -1,4 +1,3 @@
-using PelroTro.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels.CreationElementViewModels;
 using System.Windows;
 using System.Windows.Controls;
 
