@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Autodesk.Revit.DB;
 using PelroTro.Geometry;
 using Xunit;
@@ -15,7 +16,7 @@ namespace PelroTro.Tests
             Assert.True(comparer.Equals(line, Line.CreateBound(new XYZ(1, 2, 3), new XYZ(4, 5, 6))));
             Assert.True(comparer.Equals(line, Line.CreateBound(new XYZ(4, 5, 6), new XYZ(1, 2, 3))));
             Assert.False(comparer.Equals(line, Line.CreateBound(new XYZ(1, 2, 3), new XYZ(4, 5, 7))));
-            Assert.Equal(comparer.GetHashCode(line), comparer.GetHashCode(Line.CreateBound(new XYZ(1, 2, 3), new XYZ(4, 5, 6))));
+            Assert.Single(new HashSet<Line>(comparer) { line, Line.CreateBound(new XYZ(4, 5, 6), new XYZ(1, 2, 3)) });
         }
     }
 }

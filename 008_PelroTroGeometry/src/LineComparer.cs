@@ -16,9 +16,9 @@ namespace PelroTro.Geometry
         {
             try
             {
-                // Hash text is end point 0 then end point 1, so a reversed line may hash
-                // differently even if AreLinesEqual treats it as equal.
-                return (CurveUtils.GetEndPoint(obj, 0).ToString() + CurveUtils.GetEndPoint(obj, 1).ToString()).GetHashCode();
+                // Combined without order, so a reversed line, which AreLinesEqual treats as equal,
+                // hashes alike.
+                return CurveUtils.GetEndPoint(obj, 0).ToString().GetHashCode() ^ CurveUtils.GetEndPoint(obj, 1).ToString().GetHashCode();
             }
             catch { }
 
