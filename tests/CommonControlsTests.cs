@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.IO;
 using PelroTro.CommonControls.HelperClasses;
 using PelroTro.CommonControls.LoadFamilies;
@@ -82,7 +81,7 @@ namespace PelroTro.Tests
         {
             var captions = new MultiSelectItemsWithColumnCaptions<string>();
             var changed = new List<string>();
-            ((INotifyPropertyChanged)captions).PropertyChanged += (s, e) => changed.Add(e.PropertyName);
+            captions.PropertyChanged += (s, e) => changed.Add(e.PropertyName);
             var items = new List<SelectItemModel<string>> { new SelectItemModel<string>("Stud", true, false) };
 
             captions.Items = items;

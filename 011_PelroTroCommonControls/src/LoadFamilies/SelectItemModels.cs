@@ -112,7 +112,5 @@ namespace PelroTro.CommonControls.LoadFamilies
         }
 
         private List<SelectItemModel<T>> _items = new List<SelectItemModel<T>>();
-
-        public event PropertyChangedEventHandler PropertyChanged;
     }
 }
