@@ -1,12 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Xml.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using PelroTro.Revit.FramingExtensions4D;
 using PelroTro.Revit.FramingExtensions4D.Classes;
 using PelroTro.Revit.FramingExtensions4D.Classes.Mirror;
-using PelroTro.Revit.FramingExtensions4D.Commands;
 using Xunit;
 
 namespace PelroTro.Tests
@@ -67,17 +69,21 @@ namespace PelroTro.Tests
         }
 
         [Fact]
-        public void Commands_FromTheStart_ReportTheLicenceRefusalAndChangeNothing()
+        public void ManifestCommands_FromTheStart_ReportTheLicenceRefusalAndChangeNothing()
         {
             var doc = new Document();
             var (wall, _) = TestDocument.FramedWall(doc, 1, 2);
             var commandData = new ExternalCommandData(new UIApplication(TestDocument.Selecting(doc, wall)));
+            var manifest = XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PelroTro.Revit.FramingExtensions4D.addin"));
+            var addIns = manifest.Root.Elements("AddIn").ToList();
             var previous = Console.Out;
             Console.SetOut(new StringWriter());
             try
             {
-                foreach (IExternalCommand command in new IExternalCommand[] { new MirrorFramesCommand(), new DefaultFrameSettingsCommand() })
+                foreach (var addIn in addIns)
                 {
+                    var assembly = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, addIn.Element("Assembly").Value));
+                    var command = (IExternalCommand)assembly.CreateInstance(addIn.Element("FullClassName").Value);
                     string message = null;
                     Assert.Equal(Result.Failed, command.Execute(commandData, ref message, new ElementSet()));
                     Assert.NotNull(message);
@@ -88,6 +94,7 @@ namespace PelroTro.Tests
                 Console.SetOut(previous);
             }
 
+            Assert.Equal(2, addIns.Count);
             Assert.Equal(new[] { 1.0, 2 }, TestDocument.StudXs(doc));
         }
     }
