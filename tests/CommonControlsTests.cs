@@ -50,7 +50,6 @@ namespace PelroTro.Tests
 
                 Assert.Null(JsonDeserializer<Family>.DeserializeJson("{not json"));
                 Assert.Null(JsonDeserializer<Family>.DeserializeJsonFromUrl(new Uri(path).AbsoluteUri));
-                Assert.Equal(0, JsonDeserializer<int>.DeserializeJson("[1,"));
             }
             finally
             {

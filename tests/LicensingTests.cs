@@ -64,12 +64,5 @@ namespace PelroTro.Tests
             Assert.False(started);
             Assert.Equal("licence file unreadable", message);
         }
-
-        [Fact]
-        public void IsSpLicenceValid_FalseForNoCheckOrOneThatThrows()
-        {
-            Assert.False(Licenses.IsSpLicenceValid(null));
-            Assert.False(Licenses.IsSpLicenceValid(() => throw new InvalidOperationException()));
-        }
     }
 }

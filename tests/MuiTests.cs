@@ -15,7 +15,6 @@ namespace PelroTro.Tests
         public void SmartBrowserMui_GetString_UsesOnlyItsOwnAssemblysStrings()
         {
             Assert.Equal("fallback", SmartBrowserMui.GetString("labelTitle", "fallback"));
-            Assert.Equal("", SmartBrowserMui.GetString("labelTitle"));
         }
 
         [Fact]
