@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
@@ -13,6 +14,9 @@ namespace Ac.Mui
     public static class Localization
     {
         private const string ResourcesExtension = ".resources";
+
+        private static readonly ConcurrentDictionary<(Assembly Assembly, bool IgnoreCase), ResourceManager[]> Managers =
+            new ConcurrentDictionary<(Assembly Assembly, bool IgnoreCase), ResourceManager[]>();
 
         /// <summary>
         /// The string mlCode has in the assembly's resources for the culture (the current UI culture
@@ -62,14 +66,19 @@ namespace Ac.Mui
             if (string.IsNullOrEmpty(name))
                 return null;
 
-            foreach (var resource in assembly.GetManifestResourceNames().Where(n => n.EndsWith(ResourcesExtension)))
-            {
-                var manager = new ResourceManager(resource.Substring(0, resource.Length - ResourcesExtension.Length), assembly) { IgnoreCase = ignoreCase };
-                if (manager.GetObject(name, culture) is string value)
-                    return value;
-            }
+            return ManagersOf(assembly, ignoreCase).Select(manager => manager.GetObject(name, culture)).OfType<string>().FirstOrDefault();
+        }
 
-            return null;
+        /// <summary>
+        /// One resource manager per string table of the assembly, made on first use and kept, so
+        /// each table is read once.
+        /// </summary>
+        private static ResourceManager[] ManagersOf(Assembly assembly, bool ignoreCase)
+        {
+            return Managers.GetOrAdd((assembly, ignoreCase), key => key.Assembly.GetManifestResourceNames()
+                .Where(n => n.EndsWith(ResourcesExtension))
+                .Select(n => new ResourceManager(n.Substring(0, n.Length - ResourcesExtension.Length), key.Assembly) { IgnoreCase = key.IgnoreCase })
+                .ToArray());
         }
     }
 }
