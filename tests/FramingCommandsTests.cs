@@ -76,9 +76,7 @@ namespace PelroTro.Tests
             var commandData = new ExternalCommandData(new UIApplication(TestDocument.Selecting(doc, wall)));
             var manifest = XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PelroTro.Revit.FramingExtensions4D.addin"));
             var addIns = manifest.Root.Elements("AddIn").ToList();
-            var previous = Console.Out;
-            Console.SetOut(new StringWriter());
-            try
+            TestConsole.Capture(() =>
             {
                 foreach (var addIn in addIns)
                 {
@@ -88,11 +86,7 @@ namespace PelroTro.Tests
                     Assert.Equal(Result.Failed, command.Execute(commandData, ref message, new ElementSet()));
                     Assert.NotNull(message);
                 }
-            }
-            finally
-            {
-                Console.SetOut(previous);
-            }
+            });
 
             Assert.Equal(2, addIns.Count);
             Assert.Equal(new[] { 1.0, 2 }, TestDocument.StudXs(doc));

@@ -9,22 +9,6 @@ namespace PelroTro.Tests
 {
     public class LicensingTests
     {
-        private static string CaptureConsole(Action action)
-        {
-            var output = new StringWriter();
-            var previous = Console.Out;
-            Console.SetOut(output);
-            try
-            {
-                action();
-            }
-            finally
-            {
-                Console.SetOut(previous);
-            }
-            return output.ToString();
-        }
-
         [Fact]
         public void DistributorConfiguration_ReadsAddEntriesInFileOrder()
         {
@@ -41,7 +25,7 @@ namespace PelroTro.Tests
             var manager = new LicenceManager("Framing");
             var started = false;
 
-            var console = CaptureConsole(() =>
+            var console = TestConsole.Capture(() =>
             {
                 LicencingValidation.StartIfValid(() => started = true, manager.CheckLicence, manager);
                 LicencingValidation.StartIfValid(() => started = true, () => throw new InvalidOperationException(), manager.CheckLicence, manager);

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using Autodesk.Revit.DB;
 using PelroTro.Revit.Extentions.Calculate.Heating;
 using PelroTro.Revit.Extentions.Common.Controls.RoomData.HellperClasses;
@@ -61,18 +60,9 @@ namespace PelroTro.Tests
 
         private static (FailureProcessingResult Result, string Console) Preprocess(params FailureMessageAccessor[] failures)
         {
-            var output = new StringWriter();
-            var previous = Console.Out;
-            Console.SetOut(output);
-            try
-            {
-                var result = new CantReplaceWarningSwallower().PreprocessFailures(new FailuresAccessor("Replace", failures));
-                return (result, output.ToString());
-            }
-            finally
-            {
-                Console.SetOut(previous);
-            }
+            var result = FailureProcessingResult.Continue;
+            var console = TestConsole.Capture(() => result = new CantReplaceWarningSwallower().PreprocessFailures(new FailuresAccessor("Replace", failures)));
+            return (result, console);
         }
 
         [Fact]

@@ -43,4 +43,26 @@ namespace PelroTro.Tests
             return new Wall(doc, type, Line.CreateBound(XYZ.Zero, new XYZ(10, 0, 0)));
         }
     }
+
+    /// <summary>
+    /// Runs an action with the console redirected, and gives what it printed.
+    /// </summary>
+    internal static class TestConsole
+    {
+        public static string Capture(System.Action action)
+        {
+            var output = new System.IO.StringWriter();
+            var previous = System.Console.Out;
+            System.Console.SetOut(output);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                System.Console.SetOut(previous);
+            }
+            return output.ToString();
+        }
+    }
 }
