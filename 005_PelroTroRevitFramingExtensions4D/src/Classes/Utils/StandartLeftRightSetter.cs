@@ -44,9 +44,9 @@ namespace PelroTro.Revit.FramingExtensions4D.Classes.Utils
         {
             if (setLeftRightInPerpendicularJoins)
             {
-                // Condition is inverted from CurrentIsPerpendicularSetNext: a 90-degree pitch on
-                // next gives a T-connection end, any other pitch gives end-right.
-                if (!MitterByParameters.IsAngle90(next.GetRealPitch(_rotateBySlope, _bottomToTopDirection), _bottom))
+                // Mirrors CurrentIsPerpendicularSetNext: a 90-degree pitch on next marks current as
+                // end-right; any other pitch marks it as a T-connection end.
+                if (MitterByParameters.IsAngle90(next.GetRealPitch(_rotateBySlope, _bottomToTopDirection), _bottom))
                 {
                     current.IsEndRight = true;
                 }
