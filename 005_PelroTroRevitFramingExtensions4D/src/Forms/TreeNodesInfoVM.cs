@@ -59,7 +59,7 @@ namespace PelroTro.Revit.FramingExtensions4D.Forms
         }
 
         private TreeNodeInfoVM _wallFraming = new TreeNodeInfoVM("Wall Framing",
-            "pack://application:,,,/PelroTro.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Common_Settings.png",
+            "pack://application:,,,/PelroTro.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Wall_Framing.png",
             "WallFraming", "OpeningFrame");
 
         /// <summary>
@@ -74,8 +74,7 @@ namespace PelroTro.Revit.FramingExtensions4D.Forms
         private TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM(
             FramingLocalizationUtils.GetString("globalCaptionWindowFraming"),
             "pack://application:,,,/PelroTro.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png",
-            "WindowFraming",
-            "pack://application:,,,/PelroTro.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png");
+            "WindowFraming", "WindowFraming");
 
         /// <summary>
         ///     WindowFraming
