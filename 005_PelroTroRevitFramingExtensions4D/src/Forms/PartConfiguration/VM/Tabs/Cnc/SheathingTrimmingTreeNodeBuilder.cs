@@ -21,11 +21,7 @@ namespace PelroTro.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
         private SheathingTrimmingConfiguration _config;
         private AddRemoveConfigurationTabBuilder _tabBuilder;
         private string _treeImagesBasePath;
-        /// <summary>
-        /// This field is static, so UsingVisibilitySettings sets a value shared by every builder
-        /// instance, and the last call wins.
-        /// </summary>
-        private static AdvancedExportSettingsVisibility _visibilitySettings;
+        private AdvancedExportSettingsVisibility _visibilitySettings;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="SheathingTrimmingTreeNodeBuilder"/> class.
