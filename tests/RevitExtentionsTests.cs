@@ -61,7 +61,7 @@ namespace PelroTro.Tests
         private static (FailureProcessingResult Result, string Console) Preprocess(params FailureMessageAccessor[] failures)
         {
             var result = FailureProcessingResult.Continue;
-            var console = TestConsole.Capture(() => result = new CantReplaceWarningSwallower().PreprocessFailures(new FailuresAccessor("Replace", failures)));
+            var console = TestConsole.Capture(() => result = new CantReplaceWarningSwallower().PreprocessFailures(new FailuresAccessor(failures)));
             return (result, console);
         }
 

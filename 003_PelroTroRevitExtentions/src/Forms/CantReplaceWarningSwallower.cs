@@ -9,11 +9,8 @@ public class CantReplaceWarningSwallower : IFailuresPreprocessor
 {
     public FailureProcessingResult PreprocessFailures(FailuresAccessor failuresAccessor)
     {
-        var ResolutionTypes = new List<FailureResolutionType>();
-        var Failures = new List<FailureMessageAccessor>();
         #region Get Failures
         IList<FailureMessageAccessor> fma = failuresAccessor.GetFailureMessages();
-        _ = failuresAccessor.GetTransactionName();
         foreach (FailureMessageAccessor failure in fma)
         {
             // A failure already tried with three or more resolution types is treated as

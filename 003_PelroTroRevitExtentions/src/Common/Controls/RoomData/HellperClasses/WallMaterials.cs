@@ -31,8 +31,7 @@ namespace PelroTro.Revit.Extentions.Common.Controls.RoomData.HellperClasses
                         // one wins. With layers A, B, C all having materials, C is returned.
                         while (compoundIter.MoveNext())
                         {
-                            var oMaterLayer = (CompoundStructureLayer)compoundIter.Current;
-                            var _ = ElementIdWrapper.Create(id);
+                            var oMaterLayer = compoundIter.Current;
                             // Layers whose material id does not resolve to a Material are skipped
                             // rather than ending the search.
                             var oMaterailElem = CollectorUtils.GetElement(oWall.Document, oMaterLayer.MaterialId.IntOrLong());
@@ -76,8 +75,7 @@ namespace PelroTro.Revit.Extentions.Common.Controls.RoomData.HellperClasses
                         var compoundIter = structItems.GetEnumerator();
                         while (compoundIter.MoveNext())
                         {
-                            var oMaterLayer = (CompoundStructureLayer)compoundIter.Current;
-                            var _ = ElementIdWrapper.Create(id);
+                            var oMaterLayer = compoundIter.Current;
                             var oMaterailElem = CollectorUtils.GetElement(oWall.Document, oMaterLayer.MaterialId.IntOrLong());
 
                             if (oMaterailElem is Material)
