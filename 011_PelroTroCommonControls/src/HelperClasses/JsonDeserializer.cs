@@ -19,8 +19,7 @@ namespace PelroTro.CommonControls.HelperClasses
                 var jsonString = Encoding.UTF8.GetString(json);
                 try
                 {
-                    var result = JsonConvert.DeserializeObject<T>(jsonString);
-                    return result;
+                    return JsonConvert.DeserializeObject<T>(jsonString);
                 }
                 catch (Exception)
                 {
@@ -36,22 +35,19 @@ namespace PelroTro.CommonControls.HelperClasses
         /// </summary>
         public static List<T> DeserializeJsonFromPathList(string path)
         {
-            var result = JsonConvert.DeserializeObject<List<T>>(File.ReadAllText(path));
-            return result;
+            return JsonConvert.DeserializeObject<List<T>>(File.ReadAllText(path));
         }
 
         public static T DeserializeJsonFromPath(string path)
         {
-            var result = JsonConvert.DeserializeObject<T>(File.ReadAllText(path));
-            return result;
+            return JsonConvert.DeserializeObject<T>(File.ReadAllText(path));
         }
 
         public static T DeserializeJson(string json)
         {
             try
             {
-                var result = JsonConvert.DeserializeObject<T>(json);
-                return result;
+                return JsonConvert.DeserializeObject<T>(json);
             }
             catch
             {
