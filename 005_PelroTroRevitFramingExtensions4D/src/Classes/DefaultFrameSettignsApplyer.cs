@@ -28,8 +28,8 @@ namespace PelroTro.Revit.FramingExtensions4D.Classes
         /// <returns></returns>
         public Result ChangeWallFramingToDefault()
         {
-            // Nine boolean flags and the empty string are passed straight through to the selection
-            // manager, and only the ninth flag is true.
+            // Six boolean flags and the empty string are passed straight through to the selection
+            // manager, and only the sixth flag is true.
             List<WallAndFrames> selectedHostWallAndFramesCol = FramedHostObjectSelectionManager.GetHostsAndFramesFromStudOrHost(_uiDoc.Document, _uiDoc, "", false, false, false, false, false, true, null);
             // The material type caches are reloaded only when something is selected. With an empty
             // selection, the empty list still goes on to the call below.
