@@ -41,7 +41,7 @@ internal unsafe IFCRangeProxy(IFCRange *_object)
 /// </summary>
 internal unsafe IFCRangeProxy(IFCRangeProxy from)
 {
-       m_pOwnedObject = Module1.ndn(from);
+       m_pOwnedObject = Module1.new_IFCRange(from);
        GC.KeepAlive(this);
 
 }
@@ -51,13 +51,13 @@ internal unsafe IFCRangeProxy(IFCRangeProxy from)
 /// </summary>
 internal unsafe IFCRangeProxy(double _start, double _end)
 {
-       m_pOwnedObject = Module1.ndn(_start, _end);
+       m_pOwnedObject = Module1.new_IFCRange(_start, _end);
        GC.KeepAlive(this);
 
 }
 internal unsafe IFCRangeProxy()
 {
-       m_pOwnedObject = Module1.ndn();
+       m_pOwnedObject = Module1.new_IFCRange();
        GC.KeepAlive(this);
 
 }
@@ -84,14 +84,14 @@ internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.
       {
          Module1.delete(local_pOwnedObject, 16UL);
       }
-      else if (Module1.sgt() != null)
+      else if (Module1.getDiscardedObjectsHospiceInstance() != null)
       {
-         DiscardedObjectsHospice* localObjectsHospice = Module1.rra((Module1.sgt()));
+         DiscardedObjectsHospice* localObjectsHospice = Module1.getDiscardedObjectsHospice((Module1.getDiscardedObjectsHospiceInstance()));
          // Deferred cleanup when finalized while a hospice exists.
-         Module1.nlz(localObjectsHospice, m_pOwnedObject);
+         Module1.addIFCRangeInstance(localObjectsHospice, m_pOwnedObject);
 
       }
-      else if ((Module1.sgs()))
+      else if ((Module1.isNativeDeletionAllowed()))
       {
          Module1.delete(m_pOwnedObject, 16UL);
       }
@@ -157,13 +157,13 @@ internal unsafe IFCOpeningDimensionsProxy(IFCOpeningDimensions *_object)
 /// </summary>
 internal unsafe IFCOpeningDimensionsProxy(IFCAnyHandleProxy openingHandle)
 {
-       m_pOwnedObject = Module1.ndp(openingHandle);
+       m_pOwnedObject = Module1.new_IFCOpeningDimensions(openingHandle);
        GC.KeepAlive(this);
 
 }
 internal unsafe IFCOpeningDimensionsProxy()
 {
-       m_pOwnedObject = Module1.ndp();
+       m_pOwnedObject = Module1.new_IFCOpeningDimensions();
        GC.KeepAlive(this);
 
 }
@@ -186,23 +186,23 @@ internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.
          // Cleanup runs before the 56-byte block is freed. Reversing the order would touch freed
          // memory.
          IFCOpeningDimensions* local_pOwnedObject = m_pOwnedObject;
-         Module1.rrb(local_pOwnedObject);
+         Module1.destroyIFCOpeningDimensions(local_pOwnedObject);
          Module1.delete(local_pOwnedObject, 56UL);
       }
-      else if (Module1.sgt() != null)
+      else if (Module1.getDiscardedObjectsHospiceInstance() != null)
       {
-         DiscardedObjectsHospice* localObjectsHospice = Module1.rra((Module1.sgt()));
+         DiscardedObjectsHospice* localObjectsHospice = Module1.getDiscardedObjectsHospice((Module1.getDiscardedObjectsHospiceInstance()));
          IFCOpeningDimensions* localObject = m_pOwnedObject;
          // Deferred cleanup when finalized while a hospice exists.
-         Module1.nmd(localObjectsHospice, localObject);
+         Module1.addIFCOpeningDimensionsInstance(localObjectsHospice, localObject);
 
       }
-      else if ((Module1.sgs()))
+      else if ((Module1.isNativeDeletionAllowed()))
       {
          IFCOpeningDimensions* local_pOwnedObject = m_pOwnedObject;
          if (local_pOwnedObject != null)
          {
-            Module1.rrb(local_pOwnedObject);
+            Module1.destroyIFCOpeningDimensions(local_pOwnedObject);
             Module1.delete(local_pOwnedObject, 56UL);
          }
       }

@@ -28,7 +28,7 @@ internal unsafe IFCFileOwner* getValidPtr()
 {
    Module1.validateManagedInstance(m_weakPtr);
    IFCFileOwner* localPointer = 
-          (IFCFileOwner*)(Module1.rsr((ProxyLink*)m_weakPtr));
+          (IFCFileOwner*)(Module1.getReferencedObject((ProxyLink*)m_weakPtr));
    Module1.validateNativeInstance(localPointer);
    // Keeps this handle alive until the resolved pointer has been validated.
    GC.KeepAlive(this);
@@ -53,8 +53,8 @@ private unsafe void deleteWeakPointer()
    {
       if (m_weakPtr != null)
       {
-         void* pDC8 = 
-            (Module1.orx(m_weakPtr, 1U));
+         void* pItemsBeingDestroyed = 
+            (Module1.deleteFileOwnerWeakPointer(m_weakPtr, 1U));
       }
    }
    finally
@@ -83,7 +83,7 @@ public void Dispose()
    GC.SuppressFinalize(this);
    GC.KeepAlive(this);
 }
-unsafe ale* m_weakPtr;
+unsafe FileOwnerWeakPointer* m_weakPtr;
 }
 }
 }
@@ -128,24 +128,24 @@ internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.
          // The object is cleaned up before its 40-byte block is freed. The order matters because
          // the block is gone after delete.
          IFCFileOwner* local_pOwnedObject = m_pOwnedObject;
-         Module1.sam(local_pOwnedObject);
+         Module1.destroyIFCFileOwner(local_pOwnedObject);
          Module1.delete(local_pOwnedObject, 40UL);
       }
-      else if (Module1.sgt() != null)
+      else if (Module1.getDiscardedObjectsHospiceInstance() != null)
       {
-         DiscardedObjectsHospice* localObjectsHospice = Module1.rra((Module1.sgt()));
+         DiscardedObjectsHospice* localObjectsHospice = Module1.getDiscardedObjectsHospice((Module1.getDiscardedObjectsHospiceInstance()));
          IFCFileOwner* localObject = m_pOwnedObject;
          // Finalizer path: the object is handed to the hospice for later cleanup instead of being
          // freed on the finalizer thread.
-         Module1.nsm(localObjectsHospice, localObject);
+         Module1.addIFCFileOwnerInstance(localObjectsHospice, localObject);
 
       }
-      else if ((Module1.sgs()))
+      else if ((Module1.isNativeDeletionAllowed()))
       {
          IFCFileOwner* local_pOwnedObject = m_pOwnedObject;
          if (local_pOwnedObject != null)
          {
-            Module1.sam(local_pOwnedObject);
+            Module1.destroyIFCFileOwner(local_pOwnedObject);
             Module1.delete(local_pOwnedObject, 40UL);
          }
       }
@@ -254,7 +254,7 @@ internal unsafe IFCTransactionProxy(IFCTransaction *_object)
 /// </summary>
 internal unsafe IFCTransactionProxy(IFCFileProxy _file)
 {
-       m_pOwnedObject = Module1.njq(_file);
+       m_pOwnedObject = Module1.new_IFCTransaction(_file);
        GC.KeepAlive(this);
 
 }
@@ -277,23 +277,23 @@ internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.
          // Explicit dispose cleans up the transaction and then frees its 16-byte block, in that
          // order.
          IFCTransaction* local_pOwnedObject = m_pOwnedObject;
-         Module1.rur(local_pOwnedObject);
+         Module1.destroyIFCTransaction(local_pOwnedObject);
          Module1.delete(local_pOwnedObject, 16UL);
       }
-      else if (Module1.sgt() != null)
+      else if (Module1.getDiscardedObjectsHospiceInstance() != null)
       {
-         DiscardedObjectsHospice* localObjectsHospice = Module1.rra((Module1.sgt()));
+         DiscardedObjectsHospice* localObjectsHospice = Module1.getDiscardedObjectsHospice((Module1.getDiscardedObjectsHospiceInstance()));
          IFCTransaction* localObject = m_pOwnedObject;
          // Deferred cleanup when finalized while a hospice exists.
-         Module1.nsr(localObjectsHospice, localObject);
+         Module1.addIFCTransactionInstance(localObjectsHospice, localObject);
 
       }
-      else if ((Module1.sgs()))
+      else if ((Module1.isNativeDeletionAllowed()))
       {
          IFCTransaction* local_pOwnedObject = m_pOwnedObject;
          if (local_pOwnedObject != null)
          {
-            Module1.rur(local_pOwnedObject);
+            Module1.destroyIFCTransaction(local_pOwnedObject);
             Module1.delete(local_pOwnedObject, 16UL);
          }
       }
@@ -375,9 +375,9 @@ internal unsafe void assign(IFCLinkDocumentExportScope* pObject)
 
    // Allocates the 8-byte link block. If linking throws, the finally block frees it and m_weakPtr
    // stays null.
-   alf* localPointer = (alf*)(Module1.@new(8UL));
+   ExportScopeWeakPointer* localPointer = (ExportScopeWeakPointer*)(Module1.@new(8UL));
    bool constructed = false;
-   alf* newWeakPtr = null;
+   ExportScopeWeakPointer* newWeakPtr = null;
    try
    {
       if (localPointer != null)
@@ -386,7 +386,7 @@ internal unsafe void assign(IFCLinkDocumentExportScope* pObject)
          // A null scope produces a link to nothing, so getValidPtr will then fail validation.
          if (pObject != null)
          {
-            pRefClass = (Module1.rsy((ReferenceableClass*)(pObject)));
+            pRefClass = (Module1.toReferenceable((ReferenceableClass*)(pObject)));
          }
          else 
          {
@@ -394,7 +394,7 @@ internal unsafe void assign(IFCLinkDocumentExportScope* pObject)
          }
 
 
-         Module1.rsz((ProxyLink*)localPointer, pRefClass);
+         Module1.initProxyLink((ProxyLink*)localPointer, pRefClass);
          newWeakPtr = localPointer;
       }
       // Marks success before the finally block runs, so the block survives only once it is fully
@@ -420,7 +420,7 @@ internal unsafe IFCLinkDocumentExportScope* getValidPtr()
 {
    Module1.validateManagedInstance(m_weakPtr);
    IFCLinkDocumentExportScope* localPointer = 
-          (IFCLinkDocumentExportScope*)(Module1.rsr((ProxyLink*)m_weakPtr));
+          (IFCLinkDocumentExportScope*)(Module1.getReferencedObject((ProxyLink*)m_weakPtr));
    Module1.validateNativeInstance(localPointer);
    GC.KeepAlive(this);
    return localPointer;
@@ -435,8 +435,8 @@ private unsafe void deleteWeakPointer()
    {
       if (m_weakPtr != null)
       {
-         void* pDC82 = 
-            (Module1.orw(m_weakPtr, 1U));
+         void* pItemsBeingDestroyed = 
+            (Module1.deleteExportScopeWeakPointer(m_weakPtr, 1U));
       }
    }
    finally
@@ -461,7 +461,7 @@ public void Dispose()
    GC.SuppressFinalize(this);
    GC.KeepAlive(this);
 }
-unsafe alf* m_weakPtr;
+unsafe ExportScopeWeakPointer* m_weakPtr;
 }
 }
 }
@@ -502,22 +502,22 @@ internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.
       if (disposing)
       {
          IFCLinkDocumentExportScope* local_pOwnedObject = m_pOwnedObject;
-         Module1.sgr(local_pOwnedObject);
+         Module1.destroyIFCLinkDocumentExportScope(local_pOwnedObject);
          Module1.delete(local_pOwnedObject, 24UL);
       }
-      else if (Module1.sgt() != null)
+      else if (Module1.getDiscardedObjectsHospiceInstance() != null)
       {
-         DiscardedObjectsHospice* localObjectsHospice = Module1.rra((Module1.sgt()));
+         DiscardedObjectsHospice* localObjectsHospice = Module1.getDiscardedObjectsHospice((Module1.getDiscardedObjectsHospiceInstance()));
          IFCLinkDocumentExportScope* localObject = m_pOwnedObject;
-         Module1.nlx(localObjectsHospice, localObject);
+         Module1.addIFCLinkDocumentExportScopeInstance(localObjectsHospice, localObject);
 
       }
-      else if ((Module1.sgs()))
+      else if ((Module1.isNativeDeletionAllowed()))
       {
          IFCLinkDocumentExportScope* local_pOwnedObject = m_pOwnedObject;
          if (local_pOwnedObject != null)
          {
-            Module1.sgr(local_pOwnedObject);
+            Module1.destroyIFCLinkDocumentExportScope(local_pOwnedObject);
             Module1.delete(local_pOwnedObject, 24UL);
          }
       }

@@ -45,7 +45,7 @@ internal unsafe IFCFileModelOptionsProxy(IFCFileModelOptions *_object)
 /// </summary>
 internal unsafe IFCFileModelOptionsProxy()
 {
-       m_pOwnedObject = Module1.nji();
+       m_pOwnedObject = Module1.new_IFCFileModelOptions();
        // Keeps this wrapper reachable until the native pointer is stored, so a finalizer cannot
        // run against a half-built instance.
        GC.KeepAlive(this);
@@ -74,22 +74,22 @@ internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.
       if (disposing)
       {
          IFCFileModelOptions* local_pOwnedObject = m_pOwnedObject;
-         Module1.rsb(local_pOwnedObject);
+         Module1.destroyIFCFileModelOptions(local_pOwnedObject);
          Module1.delete(local_pOwnedObject, 24UL);
       }
-      else if (Module1.sgt() != null)
+      else if (Module1.getDiscardedObjectsHospiceInstance() != null)
       {
-         DiscardedObjectsHospice* localObjectsHospice = Module1.rra((Module1.sgt()));
+         DiscardedObjectsHospice* localObjectsHospice = Module1.getDiscardedObjectsHospice((Module1.getDiscardedObjectsHospiceInstance()));
          IFCFileModelOptions* localObject = m_pOwnedObject;
-         Module1.nsh(localObjectsHospice, localObject);
+         Module1.addIFCFileModelOptionsInstance(localObjectsHospice, localObject);
 
       }
-      else if ((Module1.sgs()))
+      else if ((Module1.isNativeDeletionAllowed()))
       {
          IFCFileModelOptions* local_pOwnedObject = m_pOwnedObject;
          if (local_pOwnedObject != null)
          {
-            Module1.rsb(local_pOwnedObject);
+            Module1.destroyIFCFileModelOptions(local_pOwnedObject);
             Module1.delete(local_pOwnedObject, 24UL);
          }
       }
@@ -164,7 +164,7 @@ internal unsafe IFCFileWriteOptionsProxy(IFCFileWriteOptions *_object)
 }
 internal unsafe IFCFileWriteOptionsProxy()
 {
-       m_pOwnedObject = Module1.njk();
+       m_pOwnedObject = Module1.new_IFCFileWriteOptions();
        GC.KeepAlive(this);
 
 }
@@ -185,24 +185,24 @@ internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.
       if (disposing)
       {
          IFCFileWriteOptions* local_pOwnedObject = m_pOwnedObject;
-         Module1.rsc(local_pOwnedObject);
+         Module1.destroyIFCFileWriteOptions(local_pOwnedObject);
          // The 16 here must match the native object's size, just as 24 does for the model options.
          Module1.delete(local_pOwnedObject, 16UL);
       }
-      else if (Module1.sgt() != null)
+      else if (Module1.getDiscardedObjectsHospiceInstance() != null)
       {
-         DiscardedObjectsHospice* localObjectsHospice = Module1.rra((Module1.sgt()));
+         DiscardedObjectsHospice* localObjectsHospice = Module1.getDiscardedObjectsHospice((Module1.getDiscardedObjectsHospiceInstance()));
          IFCFileWriteOptions* localObject = m_pOwnedObject;
          // Deferred cleanup when finalized while a hospice exists.
-         Module1.nsi(localObjectsHospice, localObject);
+         Module1.addIFCFileWriteOptionsInstance(localObjectsHospice, localObject);
 
       }
-      else if ((Module1.sgs()))
+      else if ((Module1.isNativeDeletionAllowed()))
       {
          IFCFileWriteOptions* local_pOwnedObject = m_pOwnedObject;
          if (local_pOwnedObject != null)
          {
-            Module1.rsc(local_pOwnedObject);
+            Module1.destroyIFCFileWriteOptions(local_pOwnedObject);
             Module1.delete(local_pOwnedObject, 16UL);
          }
       }
@@ -264,7 +264,7 @@ internal unsafe IFCFileReadOptionsProxy(IFCFileReadOptions *_object)
 }
 internal unsafe IFCFileReadOptionsProxy()
 {
-       m_pOwnedObject = Module1.njm();
+       m_pOwnedObject = Module1.new_IFCFileReadOptions();
        GC.KeepAlive(this);
 
 }
@@ -285,23 +285,23 @@ internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.
       if (disposing)
       {
          IFCFileReadOptions* local_pOwnedObject = m_pOwnedObject;
-         Module1.rsd(local_pOwnedObject);
+         Module1.destroyIFCFileReadOptions(local_pOwnedObject);
          Module1.delete(local_pOwnedObject, 16UL);
       }
-      else if (Module1.sgt() != null)
+      else if (Module1.getDiscardedObjectsHospiceInstance() != null)
       {
-         DiscardedObjectsHospice* localObjectsHospice = Module1.rra((Module1.sgt()));
+         DiscardedObjectsHospice* localObjectsHospice = Module1.getDiscardedObjectsHospice((Module1.getDiscardedObjectsHospiceInstance()));
          IFCFileReadOptions* localObject = m_pOwnedObject;
          // Deferred cleanup when finalized while a hospice exists.
-         Module1.nsl(localObjectsHospice, localObject);
+         Module1.addIFCFileReadOptionsInstance(localObjectsHospice, localObject);
 
       }
-      else if ((Module1.sgs()))
+      else if ((Module1.isNativeDeletionAllowed()))
       {
          IFCFileReadOptions* local_pOwnedObject = m_pOwnedObject;
          if (local_pOwnedObject != null)
          {
-            Module1.rsd(local_pOwnedObject);
+            Module1.destroyIFCFileReadOptions(local_pOwnedObject);
             Module1.delete(local_pOwnedObject, 16UL);
          }
       }

@@ -40,7 +40,7 @@ namespace Autodesk.Revit
             // The weak pointer is first checked for null, then resolved to the native object, and
             // the resolved object is then checked. A native object that has already gone surfaces
             // here rather than at a later use.
-            RoofComponents* rval = (RoofComponents*)Module1.rsr((ProxyLink*)m_weakPtr);
+            RoofComponents* rval = (RoofComponents*)Module1.getReferencedObject((ProxyLink*)m_weakPtr);
             Module1.validateNativeInstance(rval);
 
             // This keeps the wrapper reachable until the pointer has been read, so the finalizer
@@ -59,7 +59,7 @@ namespace Autodesk.Revit
                 // run, or a repeated Dispose, finds null and does nothing.
                 if (weakPtr != null)
                 {
-                    void* pItemsBeingDestroyed = Module1.ors(weakPtr, 1);
+                    void* pItemsBeingDestroyed = Module1.deleteRoofComponentsWeakPointer(weakPtr, 1);
                 }
             }
             finally

@@ -48,7 +48,7 @@ namespace Autodesk.Revit.Proxy.DB.IFC
 			/// <summary>
 			/// When called from Dispose, the results object is destroyed at once. During
 			/// finalization it goes to the hospice if one is available, otherwise it is deleted
-			/// only when sgs() allows it. The field is always cleared, so a later call does
+			/// only when isNativeDeletionAllowed() allows it. The field is always cleared, so a later call does
 			/// nothing.
 			/// </summary>
 			internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -57,22 +57,22 @@ namespace Autodesk.Revit.Proxy.DB.IFC
 					if (pOwnedObject != null) {
 							if (disposing) {
 									global::IFCFamilyInstanceExtrusionExportResults* pBase = pOwnedObject;
-									// rrc runs before delete releases the 0x38-byte block. The
+									// destroyIFCFamilyInstanceExtrusionExportResults runs before delete releases the 0x38-byte block. The
 									// order must stay this way.
-									Module1.rrc(pBase);
+									Module1.destroyIFCFamilyInstanceExtrusionExportResults(pBase);
 									Module1.delete(pBase, 0x38);
 								}
-							else if (Module1.sgt() != null) {
+							else if (Module1.getDiscardedObjectsHospiceInstance() != null) {
 									// From the finalizer thread the object is passed to the
 									// hospice and not freed here.
-									global::DiscardedObjectsHospice* hospice = Module1.rra(Module1.sgt());
-									global::IFCFamilyInstanceExtrusionExportResults* ptr2 = this.m_pOwnedObject;
-									Module1.nmw(hospice, ptr2);
+									global::DiscardedObjectsHospice* hospice = Module1.getDiscardedObjectsHospice(Module1.getDiscardedObjectsHospiceInstance());
+									global::IFCFamilyInstanceExtrusionExportResults* discardedObject = this.m_pOwnedObject;
+									Module1.addIFCFamilyInstanceExtrusionExportResultsInstance(hospice, discardedObject);
 								}
-							else if (Module1.sgs()) {
+							else if (Module1.isNativeDeletionAllowed()) {
 									global::IFCFamilyInstanceExtrusionExportResults* o = this.m_pOwnedObject;
 									if (o != null) {
-											Module1.rrc(o);
+											Module1.destroyIFCFamilyInstanceExtrusionExportResults(o);
 											Module1.delete(o, 0x38);
 										}
 								}

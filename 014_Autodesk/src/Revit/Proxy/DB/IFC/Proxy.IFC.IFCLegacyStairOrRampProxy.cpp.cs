@@ -47,7 +47,7 @@ namespace Autodesk.Revit.Proxy.DB.IFC
 
 			/// <summary>
 			/// When called from Dispose, the object is destroyed at once. During finalization it
-			/// goes to the hospice if one is available, otherwise it is deleted only when sgs()
+			/// goes to the hospice if one is available, otherwise it is deleted only when isNativeDeletionAllowed()
 			/// allows it. The field is always cleared, so a later call does nothing.
 			/// </summary>
 			internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -56,22 +56,22 @@ namespace Autodesk.Revit.Proxy.DB.IFC
 					if (pOwnedObject != null) {
 							if (disposing) {
 									global::IFCLegacyStairOrRamp* pBase = pOwnedObject;
-									// rrd runs before delete releases the 0x50-byte block. The
+									// destroyIFCLegacyStairOrRamp runs before delete releases the 0x50-byte block. The
 									// order must stay this way.
-									Module1.rrd(pBase);
+									Module1.destroyIFCLegacyStairOrRamp(pBase);
 									Module1.delete(pBase, 0x50);
 								}
-							else if (Module1.sgt() != null) {
+							else if (Module1.getDiscardedObjectsHospiceInstance() != null) {
 									// From the finalizer thread the object is passed to the
 									// hospice and not freed here.
-									global::DiscardedObjectsHospice* hospice = Module1.rra(Module1.sgt());
-									global::IFCLegacyStairOrRamp* ptr2 = this.m_pOwnedObject;
-									Module1.nna(hospice, ptr2);
+									global::DiscardedObjectsHospice* hospice = Module1.getDiscardedObjectsHospice(Module1.getDiscardedObjectsHospiceInstance());
+									global::IFCLegacyStairOrRamp* discardedObject = this.m_pOwnedObject;
+									Module1.addIFCLegacyStairOrRampInstance(hospice, discardedObject);
 								}
-							else if (Module1.sgs()) {
+							else if (Module1.isNativeDeletionAllowed()) {
 									global::IFCLegacyStairOrRamp* o = this.m_pOwnedObject;
 									if (o != null) {
-											Module1.rrd(o);
+											Module1.destroyIFCLegacyStairOrRamp(o);
 											Module1.delete(o, 0x50);
 										}
 								}

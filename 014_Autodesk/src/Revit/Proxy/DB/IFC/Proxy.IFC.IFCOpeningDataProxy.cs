@@ -41,7 +41,7 @@ namespace Autodesk.Revit.Proxy.DB.IFC
         /// <summary>
         /// When called from Dispose, the native object is destroyed at once. During finalization it
         /// goes to the hospice if one is available. Otherwise it is deleted directly only when
-        /// sgs() allows it, and if sgs() returns false the object is left alone. In every case the
+        /// isNativeDeletionAllowed() allows it, and if isNativeDeletionAllowed() returns false the object is left alone. In every case the
         /// field is cleared, so a second call does nothing.
         /// </summary>
         internal virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -52,29 +52,29 @@ namespace Autodesk.Revit.Proxy.DB.IFC
                 if (disposing)
                 {
                     global::IFCOpeningData* pBase = pOwnedObject;
-                    // rrg runs before delete releases the 0x30-byte block. Reversing the order
-                    // would pass freed memory to rrg.
-                    Module1.rrg(pBase);
+                    // destroyIFCOpeningData runs before delete releases the 0x30-byte block. Reversing the order
+                    // would pass freed memory to destroyIFCOpeningData.
+                    Module1.destroyIFCOpeningData(pBase);
                     Module1.delete(pBase, 0x30);
                 }
-                else if (Module1.sgt() != null)
+                else if (Module1.getDiscardedObjectsHospiceInstance() != null)
                 {
                     // From the finalizer thread the object is passed to the hospice and not freed
                     // here.
-                    DiscardedObjectsHospice* hospice = Module1.rra(Module1.sgt());
-                    global::IFCOpeningData* ptr2 = this.m_pOwnedObject;
-                    Module1.nno(hospice, ptr2);
+                    DiscardedObjectsHospice* hospice = Module1.getDiscardedObjectsHospice(Module1.getDiscardedObjectsHospiceInstance());
+                    global::IFCOpeningData* discardedObject = this.m_pOwnedObject;
+                    Module1.addIFCOpeningDataInstance(hospice, discardedObject);
                 }
-                else if (Module1.sgs())
+                else if (Module1.isNativeDeletionAllowed())
                 {
                     global::IFCOpeningData* o = this.m_pOwnedObject;
                     if (o != null)
                     {
-                        Module1.rrg(o);
+                        Module1.destroyIFCOpeningData(o);
                         Module1.delete(o, 0x30);
                     }
                 }
-                // The field is cleared on every branch, including the one where sgs() returned
+                // The field is cleared on every branch, including the one where isNativeDeletionAllowed() returned
                 // false, so the object is never freed twice.
                 this.m_pOwnedObject = null;
             }
@@ -87,18 +87,18 @@ namespace Autodesk.Revit.Proxy.DB.IFC
             {
                 // An owned object counts as valid without asking native code. A borrowed one is
                 // valid only while its weak reference resolves.
-                bool flag;
+                bool result;
                 if (this.m_pOwnedObject != null)
                 {
-                    flag = true;
+                    result = true;
                 }
                 else
                 {
-                    flag = this.m_wpRefObject.isValid();
+                    result = this.m_wpRefObject.isValid();
                 }
 
                 GC.KeepAlive(this);
-                return flag;
+                return result;
             }
         }
 
