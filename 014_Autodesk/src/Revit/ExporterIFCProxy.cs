@@ -38,7 +38,7 @@ namespace Autodesk.Revit
       }
     }
 
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
       deleteWeakPointer();
     }
@@ -166,9 +166,9 @@ namespace Autodesk.Revit.Proxy.DB.IFC
     }
 
 
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         try
         {

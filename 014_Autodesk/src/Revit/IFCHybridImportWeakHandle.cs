@@ -94,7 +94,7 @@ namespace Autodesk.Revit
       }
     }
 
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
       deleteWeakPointer();
     }

@@ -101,9 +101,9 @@ namespace Autodesk.Revit.Proxy.DB.IFC
       return getValidObject();
     }
 
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         ReleaseUnmanagedResources(true);
         GC.SuppressFinalize(this);

@@ -51,9 +51,9 @@ namespace Autodesk.Revit.Proxy.DB.IFC
     /// Derived cleanup runs first, and the base class is released in finally whether that cleanup
     /// succeeds or not.
     /// </summary>
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         try
         {
