@@ -101,7 +101,6 @@ namespace PelroTro.Revit.FramingExtensions4D.Classes.Utils
 
     public static string GetFramingToolsMainToolFolder()
     {
-      string result;
       if (GLOBAL_PARAMETERS.IsTruss)
       {
         var configBaseFolder = GetPathToCommonToolFolderNotChanging();
@@ -139,8 +138,7 @@ namespace PelroTro.Revit.FramingExtensions4D.Classes.Utils
             AppDomainUtils.ConfigAppDomain.GetValue("ApplicationData_SubProductE66CLT", string.Empty));
       }
 
-      result = configPathInsteadOfLocal;
-      return result;
+      return configPathInsteadOfLocal;
     }
 
     public static string GetPathToFramingConfigurations()
