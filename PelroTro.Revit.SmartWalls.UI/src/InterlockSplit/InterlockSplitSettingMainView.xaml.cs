@@ -58,9 +58,9 @@ namespace PelroTro.Revit.SmartWalls.UI.InterlockSplit
         /// modeless window throws. Unhooking first stops a second Close request from reaching a
         /// closed window.
         /// </summary>
-        public void CloseView(bool b)
+        public void CloseView(bool dialogResult)
         {
-            DialogResult = b;
+            DialogResult = dialogResult;
             var vm = DataContext as ViewModelBase;
             if (vm != null)
                 vm.Close -= CloseView;

@@ -55,9 +55,9 @@ namespace PelroTro.Revit.SmartWalls.UI.InterlockSplit
         /// This requires a window opened with ShowDialog, since DialogResult throws otherwise.
         /// Setting it also closes the window.
         /// </summary>
-        public void CloseView(bool b)
+        public void CloseView(bool dialogResult)
         {
-            DialogResult = b;
+            DialogResult = dialogResult;
             var vm = DataContext as ViewModelBase;
             if (vm != null)
                 vm.Close -= CloseView;
